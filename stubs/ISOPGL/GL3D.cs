@@ -138,7 +138,8 @@ namespace ISOPGL
                 {
                     foreach (Surface s in o.Surfaces)
                     {
-                        if (View(s.Normal()).Z <= 0)
+                        // Faces turned away or seen edge-on are skipped: an edge-on picture has no area.
+                        if (View(s.Normal()).Z < 0.01f)
                         {
                             continue;
                         }
