@@ -87,8 +87,14 @@ namespace PelriVel
                 {
                     if (picFaces[ii] != null)
                     {
-                        // An unloadable path throws here, and nothing catches it during Load.
-                        bmpFaces[ii] = new Bitmap(txtPaths[ii].Text);
+                        // A saved path that no longer loads keeps its text and leaves the box in its colour.
+                        try
+                        {
+                            bmpFaces[ii] = new Bitmap(txtPaths[ii].Text);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
 

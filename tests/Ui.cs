@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,13 +19,16 @@ namespace PelriVel.Tests
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>
-        /// Shows a new main window in a fresh working folder, as Program.Main starts it.
+        /// Shows a new main window, as Program.Main starts it, by default in a fresh working folder.
         /// </summary>
-        public static frmMain Start()
+        public static frmMain Start(bool newFolder = true)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "iqv-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
+            if (newFolder)
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "iqv-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                Environment.CurrentDirectory = dir;
+            }
             frmMain f = new frmMain();
             f.Show();
             Pump(200);
@@ -99,6 +104,77 @@ namespace PelriVel.Tests
                 s += p.X + "," + p.Y + "," + p.Z + ";";
             }
             return s;
+        }
+
+        /// <summary>
+        /// The outer stickers of the cube.
+        /// </summary>
+        public static List<Surface> Stickers(frmMain f)
+        {
+            List<Surface> list = new List<Surface>();
+            foreach (GLObject o in Get<GL3D>(f, "ty").RootObject.Objects)
+            {
+                list.AddRange(o.Surfaces.FindAll(s => s.Texture != null));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// How many pixels differ from the top-left one.
+        /// </summary>
+        public static int Ink(Bitmap bmp)
+        {
+            int count = 0;
+            for (int x = 0; x < bmp.Width; x++)
+            {
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    count += bmp.GetPixel(x, y) != bmp.GetPixel(0, 0) ? 1 : 0;
+                }
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Writes a 300×300 picture, left half and right half in two colours, and gives its full path.
+        /// </summary>
+        public static string Picture(string name, Color left, Color right)
+        {
+            using (Bitmap bmp = new Bitmap(300, 300))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(left);
+                g.FillRectangle(new SolidBrush(right), 150, 0, 150, 300);
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(name)));
+                bmp.Save(name, name.EndsWith(".bmp") ? ImageFormat.Bmp : ImageFormat.Png);
+            }
+            return Path.GetFullPath(name);
+        }
+
+        /// <summary>
+        /// When the Setup dialog opens, acts on it and presses one of its buttons.
+        /// </summary>
+        public static void OnSetup(Action<frmSetup> act, string button)
+        {
+            Timer t = new Timer { Interval = 100 };
+            frmSetup seen = null;
+            // Acts on the second sighting, once the dialog's modal loop is surely running.
+            t.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    frmSetup s = open as frmSetup;
+                    if (s != null && s.Visible && s == seen)
+                    {
+                        t.Dispose();
+                        act(s);
+                        Get<Button>(s, button).PerformClick();
+                        return;
+                    }
+                    seen = s ?? seen;
+                }
+            };
+            t.Start();
         }
 
         /// <summary>
