@@ -2,6 +2,7 @@
 // stand-in draws the scene in orthographic view, textured faces painted far to near, no lighting.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -127,8 +128,8 @@ namespace ISOPGL
         public void Draw(Bitmap bmp, Color back, bool unused)
         {
             float unit = RootObject.ScaleRate.X * Scale;
-            List<GLObject> order = new List<GLObject>(RootObject.Objects);
-            order.Sort((a, b) => View(a.Center()).Z.CompareTo(View(b.Center()).Z));
+            // Each cubelet's depth is worked out once, not at every comparison of the sort.
+            List<GLObject> order = RootObject.Objects.OrderBy(o => View(o.Center()).Z).ToList();
             Surfaces.Clear();
             using (Graphics g = Graphics.FromImage(bmp))
             using (Pen edge = new Pen(EdgeColor, Math.Max(1f, unit / 25)))
