@@ -21,6 +21,10 @@ namespace ISOPGL
         private static readonly int[,] Rights = { { 1, 0, 0 }, { 0, 0, -1 }, { -1, 0, 0 }, { 0, 0, 1 }, { 1, 0, 0 }, { 1, 0, 0 } };
         private static readonly int[,] Ups = { { 0, 1, 0 }, { 0, 1, 0 }, { 0, 1, 0 }, { 0, 1, 0 }, { 0, 0, -1 }, { 0, 0, 1 } };
 
+        // A surface's vertices along right and up: upper-left, upper-right, lower-left, lower-right.
+        private static readonly float[] Corners = { -0.5f, 0.5f, -0.5f, 0.5f };
+        private static readonly float[] Rises = { 0.5f, 0.5f, -0.5f, -0.5f };
+
         private GL3D Gl;
         private int Size;
 
@@ -51,14 +55,12 @@ namespace ISOPGL
                 for (int f = 0; f < 6; f++)
                 {
                     float[] c = new float[3];
-                    float[] corner = { -0.5f, 0.5f, -0.5f, 0.5f };
-                    float[] rise = { 0.5f, 0.5f, -0.5f, -0.5f };
                     Point3D[] vertices = new Point3D[4];
                     for (int i = 0; i < 4; i++)
                     {
                         for (int a = 0; a < 3; a++)
                         {
-                            c[a] = index[a] - half + 0.5f * Normals[f, a] + corner[i] * Rights[f, a] + rise[i] * Ups[f, a];
+                            c[a] = index[a] - half + 0.5f * Normals[f, a] + Corners[i] * Rights[f, a] + Rises[i] * Ups[f, a];
                         }
                         vertices[i] = new Point3D(c[0], c[1], c[2]);
                     }
