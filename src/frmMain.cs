@@ -133,9 +133,8 @@ namespace PelriVel
             ty.Mouse.MouseUp += Mouse_MouseUp;
             this.FormBorderStyle = FormBorderStyle.None;
 
-            // Draws the rounded bar images once at start. A null sender makes the cast throw,
-            // which is swallowed below.
-            pnlTop_Resize(null, null);
+            // Draws the rounded bar images once at start.
+            pnlTop_Resize(pnlTop, null);
             pnlRight.Visible = true;
 
         }
@@ -313,6 +312,13 @@ namespace PelriVel
                     // Commits the previewed view drag, kept within (-360, 360) by the modulo.
                     LookAtX = (LookAtX + LookAtMoveX) % 360;
                     LookAtY = (LookAtY + LookAtMoveY) % 360;
+                    // Cleared so that a later click without a drag adds nothing. In the demo these
+                    // hold the view's turn per tick.
+                    if (!IsDemo)
+                    {
+                        LookAtMoveX = 0;
+                        LookAtMoveY = 0;
+                    }
                 }
                 else
                 {

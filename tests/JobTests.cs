@@ -28,6 +28,10 @@ namespace PelriVel.Tests
             Assert.NotEmpty(Get<IList>("DoList"));
             Assert.True(Get<Button>("btnUndo").Enabled);
             Assert.True(Get<Button>("btnReset").Enabled);
+            // Load draws the bars itself, not only a later resize.
+            Get<PictureBox>("picTop").Image = null;
+            Ui.Call(f, "frmMain_Load", f, EventArgs.Empty);
+            Assert.NotNull(Get<PictureBox>("picTop").Image);
         }
 
         [Fact]
@@ -53,6 +57,11 @@ namespace PelriVel.Tests
             Assert.Equal(25f, Get<float>("LookAtX"));
             Assert.True(Get<float>("LookAtY") < 45f);
             Assert.Equal(cube, Ui.Cube(f));
+            // A click without a drag leaves the view where it is.
+            float y = Get<float>("LookAtY");
+            Ui.Mouse(Get<PictureBox>("picBack"), "OnMouseDown", new Point(65, 5));
+            Ui.Mouse(Get<PictureBox>("picBack"), "OnMouseUp", new Point(65, 5));
+            Assert.Equal(y, Get<float>("LookAtY"));
         }
 
         [Fact]
