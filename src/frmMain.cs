@@ -680,6 +680,7 @@ namespace PelriVel
         {
             if (ty != null)
             {
+                bmpBody.Dispose();
                 bmpBody = new Bitmap(picBack.Width, picBack.Height);
                 ty.SetViewSize(bmpBody.Width, bmpBody.Height);
             }
@@ -885,9 +886,12 @@ namespace PelriVel
                     bmp = new Bitmap(300, 300);
                     Graphics g = Graphics.FromImage(bmp);
                     g.Clear(bmpDef.GetPixel(i * 100 + 50, 50));
+                    g.Dispose();
                 }
                 g1.DrawImage(bmp, new Rectangle(i * 300, 0, 300, 300), new Rectangle(0, 0, bmp.Width, bmp.Height), GraphicsUnit.Pixel);
+                bmp.Dispose();
             }
+            g1.Dispose();
             return bmpOut;
         }
 
@@ -968,19 +972,19 @@ namespace PelriVel
                 switch (RandomRange)
                 {
                     case 0:
-                        Location = new Point(0, 0);
+                        Location = new Point(rt.Left, rt.Top);
                         break;
                     case 1:
-                        Location = new Point(rt.Width - Width, rt.Height - Height);
+                        Location = new Point(rt.Right - Width, rt.Bottom - Height);
                         break;
                     case 2:
-                        Location = new Point((rt.Width - Width) / 2, (rt.Height - Height) / 2);
+                        Location = new Point(rt.Left + (rt.Width - Width) / 2, rt.Top + (rt.Height - Height) / 2);
                         break;
                     case 3:
-                        Location = new Point(0, rt.Height - Height);
+                        Location = new Point(rt.Left, rt.Bottom - Height);
                         break;
                     case 4:
-                        Location = new Point(rt.Width - Width, 0);
+                        Location = new Point(rt.Right - Width, rt.Top);
                         break;
                 }
             }

@@ -81,6 +81,7 @@ namespace PelriVel
                         g = Graphics.FromImage(bmpFaces[ii]);
                         // An unset face shows a 100x100 bitmap in the box's designer colour.
                         g.Clear(picFaces[ii].BackColor);
+                        g.Dispose();
                     }
                 }
                 else
@@ -129,9 +130,14 @@ namespace PelriVel
             // On a bad image the previous bitmap and preview stay unchanged.
             try
             {
+                Bitmap old = bmpFaces[Index];
                 bmpFaces[Index] = new Bitmap(openFileDialog1.FileName);
 
                 picFaces[Index].Image = bmpFaces[Index];
+                if (old != null)
+                {
+                    old.Dispose();
+                }
             }
             catch (Exception)
             {
